@@ -1,0 +1,48 @@
+using MELNEVAN.FGDDownloader.Properties;
+using System.Net;
+using MELNEVAN.FGDDownloader.util;
+using System.Web;
+
+namespace MELNEVAN.FGDDownloader.Web
+{
+    /// <summary>
+    /// 認証ページアクセスクラスです。
+    /// </summary>
+    public class WebAuthAccessor : AbstractWebAccessor
+    {
+        // ページ名
+        private const string PAGE_NAME = "download/enquete.php";
+
+        /// <summary>ページ名取得</summary>
+        public override string PageName
+        {
+            get
+            {
+                return PAGE_NAME;
+            }
+        }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="cookieContainer">クッキーコンテナ</param>
+        public WebAuthAccessor(CookieContainer cookieContainer)
+            : base(cookieContainer)
+        {
+        }
+
+        /// <summary>
+        /// ユーザ認証
+        /// </summary>
+        /// <param name="userId">ユーザID</param>
+        public void ReqAuth(string userId)
+        {
+            // The whole "id=userId&login=value" string goes through UrlEncode as a single value
+            // before posting.
+            string values = HttpUtility.UrlEncode(string.Format("{0}={1}&{2}={3}",
+                    NAME_USER_ID, userId, NAME_LOGIN, VALUE_LOGIN));
+
+            this.ReqPageHtml(values);
+        }
+    }
+}
