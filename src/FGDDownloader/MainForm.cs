@@ -10,11 +10,10 @@ using MELNEVAN.FGDDownloader.Properties;
 using MELNEVAN.FGDDownloader.Forms;
 
 using MELNEVAN.FGDDownloader.Utility;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 using MELNEVAN.FGDDownloader.UserControls;
 using System.Diagnostics;
 using MELNEVAN.FGDDownloader.Info;
-using MELNEVAN.FGDDownloader.Utility.Http;
 
 namespace FGDDownloader
 {

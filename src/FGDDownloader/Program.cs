@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using MELNEVAN.FGDDownloader.Utility;
 using MELNEVAN.FGDDownloader.Properties;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 
 namespace FGDDownloader
 {

@@ -7,7 +7,7 @@ using MELNEVAN.FGDDownloader.Utility;
 using MELNEVAN.FGDDownloader.Web;
 using System.Net;
 using System.IO;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 using System.Text;
 using MELNEVAN.FGDDownloader.Properties;
 

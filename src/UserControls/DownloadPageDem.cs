@@ -11,7 +11,7 @@ using MELNEVAN.FGDDownloader.Info;
 using MELNEVAN.FGDDownloader.Logic;
 using MELNEVAN.FGDDownloader.Properties;
 using MELNEVAN.FGDDownloader.Utility;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 
 namespace MELNEVAN.FGDDownloader.UserControls
 {

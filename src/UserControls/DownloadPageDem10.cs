@@ -17,7 +17,6 @@ using System.Net;
 using System.ComponentModel;
 
 using FGDDownloader;
-using MELNEVAN.FGDDownloader.Abstract;
 using MELNEVAN.FGDDownloader.Entity;
 using MELNEVAN.FGDDownloader.Logic;
 using MELNEVAN.FGDDownloader.Utility;
@@ -241,7 +240,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             }
             prefs = prefs.Substring(0, prefs.Length - 1);
             // ファイルリストの取得
-            List<ListBoxItemEntity> itemsFile = logic.CreateListFileByPref10(info.PrefSelectedItems);
+            List<string> itemsFile = logic.CreateListFileByPref10(info.PrefSelectedItems);
 
             // 結果として受け取っておく
             e.Result = itemsFile;

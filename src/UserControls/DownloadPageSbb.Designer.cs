@@ -6,7 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using FGDDownloader;
 using MELNEVAN.FGDDownloader.Utility;
-using MELNEVAN.FGDDownloader.Utility.Log;
+using static MELNEVAN.FGDDownloader.Utility.Log;
 using MELNEVAN.FGDDownloader.Properties;
 using MELNEVAN.FGDDownloader.Logic;
 using MELNEVAN.FGDDownloader.Info;

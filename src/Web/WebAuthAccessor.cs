@@ -1,6 +1,5 @@
 using MELNEVAN.FGDDownloader.Properties;
 using System.Net;
-using MELNEVAN.FGDDownloader.util;
 using System.Web;
 
 namespace MELNEVAN.FGDDownloader.Web

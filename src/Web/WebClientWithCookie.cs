@@ -4,7 +4,6 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using MELNEVAN.FGDDownloader.util;
 using MELNEVAN.FGDDownloader.Properties;
 
 namespace MELNEVAN.FGDDownloader.Web

@@ -1,4 +1,3 @@
-using MELNEVAN.FGDDownloader.util;
 using MELNEVAN.FGDDownloader.Properties;
 using System;
 using System.Linq;
