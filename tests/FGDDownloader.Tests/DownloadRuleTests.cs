@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using MELNEVAN.FGDDownloader.Info;
+using MELNEVAN.FGDDownloader.Logic;
+using Xunit;
+
+namespace MELNEVAN.FGDDownloader.Tests
+{
+    public class DownloadRuleTests
+    {
+        private static FileDownloadInfo NewInfo(bool overwrite, params string[] names)
+        {
+            var info = new FileDownloadInfo();
+            info.Worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            info.IsOverwrite = overwrite;
+            info.FileNameDic.Add("page", new LinkedList<string>(names));
+            return info;
+        }
+
+        [Fact]
+        public void FileCountAndProgressCoverEveryPage()
+        {
+            var info = NewInfo(false, "a:1", "b:2", "c:3");
+            info.FileNameDic.Add("other", new LinkedList<string>(new[] { "d:4" }));
+            var reports = new List<ProgressChangedEventArgs>();
+            info.Worker.ProgressChanged += (s, e) => reports.Add(e);
+
+            info.ReportProgress(0, "a");
+            info.ReportProgress(2, "c");
+            info.ReportProgress(4, "z");
+
+            Assert.Equal(4, info.FileCount);
+            Assert.Equal(new[] { 0, 50, 100 }, reports.ConvertAll(r => r.ProgressPercentage));
+            var state = (FileDownloadProgressInfo)reports[1].UserState;
+            Assert.Equal(50, state.PercentProgress);
+            Assert.Equal(2, state.CurrentCount);
+            Assert.Equal(4, state.MaxCount);
+            Assert.Equal("c", state.FileName);
+        }
+
+        [Fact]
+        public void NamesLeavingTheSaveFolderAndExistingFilesAreSkippedWithoutARequest()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string dir = Path.Combine(root, "save");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "kept.zip"), "old");
+            try
+            {
+                var info = NewInfo(false, "..\\outside.zip:1", "kept.zip:2");
+
+                // サービスに接続できないため、要求すれば例外になる
+                new DownloaderCommonLogic().Download(dir, new DoWorkEventArgs(info));
+
+                Assert.False(File.Exists(Path.Combine(root, "outside.zip")));
+                Assert.Equal("old", File.ReadAllText(Path.Combine(dir, "kept.zip")));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
