@@ -30,7 +30,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         private DownloaderDemLogic logic;
         /// <summary>
         /// Comma-joined names of the prefectures used by the last fetch. It is null until the first
-        /// fetch, so the first fetch skips the FileListDelete10 call.
+        /// fetch, so the first fetch skips the FileListDelete5 call.
         /// </summary>
         string prefs;
 
@@ -174,10 +174,10 @@ namespace MELNEVAN.FGDDownloader.UserControls
             var info = (FileUpdateInfo)e.Argument;
 
             // Before the new list is built, the previous fetch's file count and prefecture names
-            // go to FileListDelete10.
+            // go to FileListDelete5.
             if (prefs != null)
             {
-                this.logic.FileListDelete10(info.MeshSelectedItems.Count, prefs);
+                this.logic.FileListDelete5(info.MeshSelectedItems.Count, prefs);
             }
             // Rebuilt from the current selection, so from here on prefs describes the fetch now
             // running.

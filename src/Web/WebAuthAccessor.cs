@@ -36,10 +36,10 @@ namespace MELNEVAN.FGDDownloader.Web
         /// <param name="userId">ユーザID</param>
         public void ReqAuth(string userId)
         {
-            // The whole "id=userId&login=value" string goes through UrlEncode as a single value
-            // before posting.
-            string values = HttpUtility.UrlEncode(string.Format("{0}={1}&{2}={3}",
-                    NAME_USER_ID, userId, NAME_LOGIN, VALUE_LOGIN));
+            // Each value is URL-encoded on its own while '=' and '&' stay literal, as in
+            // WebListFileAccessor.GetFileList.
+            string values = string.Format("{0}={1}&{2}={3}",
+                    NAME_USER_ID, HttpUtility.UrlEncode(userId), NAME_LOGIN, HttpUtility.UrlEncode(VALUE_LOGIN));
 
             this.ReqPageHtml(values);
         }
