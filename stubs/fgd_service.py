@@ -3,13 +3,15 @@
 # 本物のサービスにはこのマシンから接続できないため、FGDDownloader が送る要求（src/Web/*.cs）に
 # HtmlUtil が解析できる形で答える小さなサーバ。カタログは下の CATALOGUE だけで、
 # ファイルの中身は要求のたびに作る zip（中に GML/XML のテキスト1つ）。
-# 使い方: python3 stubs/fgd_service.py [--port 50080] [--user fgduser] [--password fgdpass]
+# 使い方: python3 stubs/fgd_service.py [--port 50080] [--user fgduser] [--password fgdpass] [--delay 秒]
+# （--delay はファイル1つを返すまでの待ち時間。ダウンロード中の進捗やキャンセルを見るため）
 import argparse
 import base64
 import html
 import io
 import secrets
 import threading
+import time
 import zipfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs
@@ -55,9 +57,10 @@ class Session:
 
 
 class Service:
-    def __init__(self, user, password):
+    def __init__(self, user, password, delay):
         self.user = user
         self.password = password
+        self.delay = delay
         self.sessions = {}
         self.lock = threading.Lock()
 
@@ -211,6 +214,7 @@ class Handler(BaseHTTPRequestHandler):
             name, area, _, _ = FILES[int(form.get("selListId", [""])[0])]
         except (KeyError, ValueError):
             return self.send(404, "<html><body>404 Not Found: selListId</body></html>")
+        time.sleep(self.service.delay)
         xml_name = name[:-4] + ".xml"
         body = ('<?xml version="1.0" encoding="UTF-8"?>\n'
                 '<Dataset>\n  <fileName>%s</fileName>\n  <area>%s</area>\n</Dataset>\n'
@@ -232,8 +236,9 @@ def main():
     parser.add_argument("--port", type=int, default=50080)
     parser.add_argument("--user", default="fgduser")
     parser.add_argument("--password", default="fgdpass")
+    parser.add_argument("--delay", type=float, default=0.0)
     args = parser.parse_args()
-    Handler.service = Service(args.user, args.password)
+    Handler.service = Service(args.user, args.password, args.delay)
     server = ThreadingHTTPServer(("127.0.0.1", args.port), Handler)
     print("fgd_service: http://localhost:%d/ (user %s)" % (args.port, args.user), flush=True)
     server.serve_forever()

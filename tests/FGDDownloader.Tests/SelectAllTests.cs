@@ -14,7 +14,6 @@ namespace MELNEVAN.FGDDownloader.Tests
         {
             using (var main = Ui.OpenMainForm())
             {
-                main.Show();
                 TabControl tabs = Ui.Find<TabControl>(main, "tabControlDLData");
                 Control page2500 = Ui.Find<Control>(main, "page2500");
                 Control pageDem = Ui.Find<Control>(main, "pageDem");

@@ -26,7 +26,7 @@ namespace MELNEVAN.FGDDownloader.Tests
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             }
             process = Process.Start(new ProcessStartInfo("python3",
-                string.Format("\"{0}\" --port {1} --user {2} --password {3}",
+                string.Format("\"{0}\" --port {1} --user {2} --password {3} --delay 0.2",
                     Path.Combine(dir, "stubs", "fgd_service.py"), Port, User, Password))
             {
                 UseShellExecute = false,
@@ -37,8 +37,12 @@ namespace MELNEVAN.FGDDownloader.Tests
                 {
                     using (new TcpClient("127.0.0.1", Port))
                     {
-                        return;
                     }
+                    if (process.HasExited)
+                    {
+                        throw new InvalidOperationException("port " + Port + " is held by another process");
+                    }
+                    return;
                 }
                 catch (SocketException)
                 {

@@ -83,7 +83,6 @@ namespace MELNEVAN.FGDDownloader.Tests
         {
             using (var main = Ui.OpenMainForm())
             {
-                main.Show();
                 foreach (var tab in new[] { new { Page = "pageDem", First = "東京都", Then = "神奈川県", Expect = "FG-GML-14-01-DEM5A-20240101.zip" },
                                             new { Page = "pageDem10", First = "東京都", Then = "日高山脈", Expect = "FG-GML-6442-00-DEM10B-20240101.zip" } })
                 {
