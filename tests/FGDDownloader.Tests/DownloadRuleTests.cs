@@ -9,19 +9,10 @@ namespace MELNEVAN.FGDDownloader.Tests
 {
     public class DownloadRuleTests
     {
-        private static FileDownloadInfo NewInfo(bool overwrite, params string[] names)
-        {
-            var info = new FileDownloadInfo();
-            info.Worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
-            info.IsOverwrite = overwrite;
-            info.FileNameDic.Add("page", new LinkedList<string>(names));
-            return info;
-        }
-
         [Fact]
         public void FileCountAndProgressCoverEveryPage()
         {
-            var info = NewInfo(false, "a:1", "b:2", "c:3");
+            var info = Ui.DownloadInfo(false, new[] { "a:1", "b:2", "c:3" });
             info.FileNameDic.Add("other", new LinkedList<string>(new[] { "d:4" }));
             var reports = new List<ProgressChangedEventArgs>();
             info.Worker.ProgressChanged += (s, e) => reports.Add(e);
@@ -48,7 +39,7 @@ namespace MELNEVAN.FGDDownloader.Tests
             File.WriteAllText(Path.Combine(dir, "kept.zip"), "old");
             try
             {
-                var info = NewInfo(false, "..\\outside.zip:1", "kept.zip:2");
+                var info = Ui.DownloadInfo(false, new[] { "..\\outside.zip:1", "kept.zip:2" });
 
                 // サービスに接続できないため、要求すれば例外になる
                 new DownloaderCommonLogic().Download(dir, new DoWorkEventArgs(info));

@@ -117,10 +117,7 @@ namespace MELNEVAN.FGDDownloader.Tests
 
         private static DoWorkEventArgs Download(DownloaderCommonLogic logic, string dir, List<string> files, bool confirm)
         {
-            var info = new FileDownloadInfo();
-            info.Worker = new BackgroundWorker { WorkerReportsProgress = true };
-            info.FileNameDic.Add("page", new LinkedList<string>(files));
-            var args = new DoWorkEventArgs(info);
+            var args = new DoWorkEventArgs(Ui.DownloadInfo(false, files));
             using (var dialogs = new Dialogs(text => confirm))
             {
                 logic.Download(dir, args);

@@ -141,11 +141,7 @@ namespace MELNEVAN.FGDDownloader.Tests
 
         private static void Download(DownloaderCommonLogic logic, string dir, bool overwrite, List<string> files)
         {
-            var info = new FileDownloadInfo();
-            info.Worker = new BackgroundWorker { WorkerReportsProgress = true };
-            info.IsOverwrite = overwrite;
-            info.FileNameDic.Add("page", new LinkedList<string>(files));
-            logic.Download(dir, new DoWorkEventArgs(info));
+            logic.Download(dir, new DoWorkEventArgs(Ui.DownloadInfo(overwrite, files)));
         }
 
         [Fact]

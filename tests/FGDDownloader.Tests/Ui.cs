@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Linq;
@@ -7,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using FGDDownloader;
 using MELNEVAN.FGDDownloader.Forms;
+using MELNEVAN.FGDDownloader.Info;
 
 namespace MELNEVAN.FGDDownloader.Tests
 {
@@ -107,6 +109,16 @@ namespace MELNEVAN.FGDDownloader.Tests
             Click(page, "buttonCityUpdate");
             Click(page, "buttonFileUpdate");
             return Find<ListBox>(page, "listBoxFile");
+        }
+
+        /// <summary>1ページ分のファイル名（"名前:id"）を持つダウンロード情報を作る</summary>
+        public static FileDownloadInfo DownloadInfo(bool overwrite, IEnumerable<string> names)
+        {
+            var info = new FileDownloadInfo();
+            info.Worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            info.IsOverwrite = overwrite;
+            info.FileNameDic.Add("page", new LinkedList<string>(names));
+            return info;
         }
 
         /// <summary>一時フォルダーを作る</summary>
