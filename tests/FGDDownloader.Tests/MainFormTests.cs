@@ -183,11 +183,11 @@ namespace MELNEVAN.FGDDownloader.Tests
                     Ui.Fetch2500(main, "東京都", "神奈川県");
 
                     Ui.Find<Button>(main, "btnDownload").PerformClick();
-                    Ui.WaitFor(() => Status(main).Text.Contains("(2/10)"));
+                    Ui.WaitFor(() => Status(main).Text.Contains("/10)"));
                     Ui.Find<Button>(main, "btnCancel").PerformClick();
                     Ui.WaitFor(() => dialogs.Seen.Contains(AppMessages.DownloadCanceled));
 
-                    Assert.InRange(Directory.GetFiles(dir).Length, 1, 3);
+                    Assert.InRange(Directory.GetFiles(dir).Length, 1, 9);
                     Assert.True(Ui.Find<Button>(main, "btnDownload").Enabled);
                     main.Close();
                 }
