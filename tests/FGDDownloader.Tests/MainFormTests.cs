@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using FGDDownloader;
 using MELNEVAN.FGDDownloader.Entity;
-using MELNEVAN.FGDDownloader.Info;
 using MELNEVAN.FGDDownloader.Logic;
 using MELNEVAN.FGDDownloader.Properties;
 using Xunit;
@@ -87,8 +86,7 @@ namespace MELNEVAN.FGDDownloader.Tests
                     main.Close();
                 }
 
-                var logic = new DownloaderCommonLogic();
-                logic.Login(ServiceFixture.User, ServiceFixture.Password);
+                DownloaderCommonLogic logic = Ui.LogIn();
                 List<string> files = new Downloader2500Logic(logic.CookieContainer).CreateListFileByCity(
                     new[] { new ListBoxItemEntity("13-港区", "東京都 - 港区") });
                 string missing = Path.Combine(dir, "new");

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using MELNEVAN.FGDDownloader.Entity;
-using MELNEVAN.FGDDownloader.Info;
 using MELNEVAN.FGDDownloader.Logic;
 using MELNEVAN.FGDDownloader.Properties;
 using Xunit;
@@ -19,13 +18,6 @@ namespace MELNEVAN.FGDDownloader.Tests
     [Collection("service")]
     public class ServiceTests
     {
-        private static DownloaderCommonLogic LogIn()
-        {
-            var logic = new DownloaderCommonLogic();
-            logic.Login(ServiceFixture.User, ServiceFixture.Password);
-            return logic;
-        }
-
         private static ListBoxItemEntity Pref(string name)
         {
             return new DownloaderCommonLogic().CreateListPref().Single(p => p.Name == name);
@@ -44,7 +36,7 @@ namespace MELNEVAN.FGDDownloader.Tests
         [Fact]
         public void CitiesOfTheSelectedPrefecturesArePairedWithTheirPrefecture()
         {
-            var logic = new Downloader2500Logic(LogIn().CookieContainer);
+            var logic = new Downloader2500Logic(Ui.LogIn().CookieContainer);
 
             List<ListBoxItemEntity> cities = logic.CreateListCity(new[] { Pref("東京都"), Pref("神奈川県") });
 
@@ -56,7 +48,7 @@ namespace MELNEVAN.FGDDownloader.Tests
         [Fact]
         public void FileListOfCitiesIsReplacedByTheNextRequest()
         {
-            var logic = new Downloader2500Logic(LogIn().CookieContainer);
+            var logic = new Downloader2500Logic(Ui.LogIn().CookieContainer);
             List<ListBoxItemEntity> cities = logic.CreateListCity(new[] { Pref("東京都"), Pref("神奈川県") });
 
             List<string> first = logic.CreateListFileByCity(cities.Where(c => c.Name != "東京都 - 新宿区").ToList());
@@ -106,7 +98,7 @@ namespace MELNEVAN.FGDDownloader.Tests
         [Fact]
         public void DownloadWritesTheZipsAndOverwritesOnlyWithTheOptionOn()
         {
-            DownloaderCommonLogic logic = LogIn();
+            DownloaderCommonLogic logic = Ui.LogIn();
             string dir = Ui.TempDir();
             try
             {
@@ -147,7 +139,7 @@ namespace MELNEVAN.FGDDownloader.Tests
         [Fact]
         public void LogoutIsAccepted()
         {
-            LogIn().Logout();
+            Ui.LogIn().Logout();
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using FGDDownloader;
 using MELNEVAN.FGDDownloader.Forms;
 using MELNEVAN.FGDDownloader.Info;
+using MELNEVAN.FGDDownloader.Logic;
 
 namespace MELNEVAN.FGDDownloader.Tests
 {
@@ -79,6 +80,14 @@ namespace MELNEVAN.FGDDownloader.Tests
             var main = new MainForm();
             main.Show();
             return main;
+        }
+
+        /// <summary>スタンドインのアカウントでログインしたロジックを返す</summary>
+        public static DownloaderCommonLogic LogIn()
+        {
+            var logic = new DownloaderCommonLogic();
+            logic.Login(ServiceFixture.User, ServiceFixture.Password);
+            return logic;
         }
 
         /// <summary>リストボックスの項目を名前で選択する</summary>
