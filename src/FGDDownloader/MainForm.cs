@@ -148,6 +148,7 @@ namespace FGDDownloader
 			FileDownloadInfo downloadInfo = new FileDownloadInfo();
 			downloadInfo.Worker = bgwDownload;
 			downloadInfo.IsOverwrite = cboxFileOverwrite.Checked;
+			downloadInfo.SaveDirectory = tbxSaveDir.Text;
 			foreach (IDownloaderPage page in pageList)
 			{
 				IList fileList = page.GetFileList();
@@ -401,7 +402,7 @@ namespace FGDDownloader
 			AppLog.Info(AppMessages.DownloadStart);
 
 			//ダウンロード処理
-            loginForm.Logic.Download(tbxSaveDir.Text, e);
+            loginForm.Logic.Download(((FileDownloadInfo)e.Argument).SaveDirectory, e);
 		}
 
 		/// <summary>

@@ -20,6 +20,11 @@ namespace MELNEVAN.FGDDownloader.Info
         public bool IsOverwrite { get; set; }
 
         /// <summary>
+        /// 保存先ディレクトリを取得・設定
+        /// </summary>
+        public string SaveDirectory { get; set; }
+
+        /// <summary>
         /// ページ名をKeyにファイル名リストをValueに持つDictionaryを取得
         /// </summary>
         public Dictionary<string, ICollection<string>> FileNameDic { get; } = new Dictionary<string, ICollection<string>>();

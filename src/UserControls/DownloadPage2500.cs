@@ -172,11 +172,10 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
 			// 市区町村リスト取得処理バックグラウンド起動
 			CityUpdateInfo cityUpdateInfo = new CityUpdateInfo();
-			// The live SelectedItems collections are handed over, not copies, and the worker reads
-			// them off the UI thread. The controls were disabled just before this, so the
-			// selection cannot change from the UI while the worker runs.
-			cityUpdateInfo.PrefSelectedItems = listBoxPref.SelectedItems;
-			cityUpdateInfo.CitySelectedItems = listBoxCity.SelectedItems;
+			// The selections are copied here on the UI thread, because the worker reads them off
+			// it and the live SelectedItems collections go through the list box handle.
+			cityUpdateInfo.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
+			cityUpdateInfo.CitySelectedItems = new ArrayList(listBoxCity.SelectedItems);
 			// RunWorkerAsync throws if this worker is still busy. The update button was disabled
 			// above, so a second click cannot start it again.
 			this.bgwCityUpdate.RunWorkerAsync(cityUpdateInfo);
@@ -212,8 +211,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
 			// ダウンロードファイルリスト取得処理バックグラウンド起動
 			FileUpdateInfo fileUpdateInfo = new FileUpdateInfo();
-			fileUpdateInfo.PrefSelectedItems = listBoxPref.SelectedItems;
-			fileUpdateInfo.CitySelectedItems = listBoxCity.SelectedItems;
+			fileUpdateInfo.PrefSelectedItems = new ArrayList(listBoxPref.SelectedItems);
+			fileUpdateInfo.CitySelectedItems = new ArrayList(listBoxCity.SelectedItems);
 			this.bgwFileUpdate.RunWorkerAsync(fileUpdateInfo);
 
 		}

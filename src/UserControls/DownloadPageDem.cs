@@ -118,13 +118,13 @@ namespace MELNEVAN.FGDDownloader.UserControls
         private void buttonFileUpdate_Click(object sender, EventArgs e)
         {
             // Locking first stops a second click while the worker is busy, where RunWorkerAsync
-            // would throw, and freezes both lists the worker reads.
+            // would throw, and freezes the file list whose count the worker reads.
             SetContolsEnabled(false);
             this.pboxLoadingArea.Visible = true;
 
             // 情報を生成する
             var info = new FileUpdateInfo();
-            info.PrefSelectedItems = this.listBoxPref.SelectedItems;
+            info.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
             // The file list still bound from the previous fetch. The worker reads its Count before
             // the new result is bound, so the count belongs to that previous fetch.
             info.MeshSelectedItems = this.listBoxFile.Items;

@@ -156,7 +156,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
             // バックグラウンド処理
             FileUpdateInfo info = new FileUpdateInfo();
-            info.PrefSelectedItems = this.listBoxPref.SelectedItems;
+            info.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
             // The current file count lets the worker tell the logic how many entries of the
             // previous result to remove.
             info.MeshSelectedItems = this.listBoxFile.Items;

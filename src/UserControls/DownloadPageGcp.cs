@@ -109,16 +109,15 @@ namespace MELNEVAN.FGDDownloader.UserControls
         private void buttonFileUpdate_Click(object sender, EventArgs e)
         {
             // Locking first stops a second click while the worker is busy, where RunWorkerAsync
-            // would throw. It also freezes the prefecture selection the worker reads.
+            // would throw.
             SetContolsEnabled(false);
             this.pboxLoadingFile.Visible = true;
 
             // 情報を生成する
             var info = new FileUpdateInfo();
-            // This is the list box's own SelectedItems collection, read later on the worker
-            // thread. It holds still only because the list stays disabled until the worker
-            // completes.
-            info.PrefSelectedItems = this.listBoxPref.SelectedItems;
+            // A copy of the selection, made here on the UI thread, because the worker thread
+            // reads it and the live SelectedItems collection goes through the list box handle.
+            info.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
 
             this.bgwFileUpdate.RunWorkerAsync(info);
         }

@@ -94,8 +94,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
             this.pboxLoadingCity.Visible = true;
 
             CityUpdateInfo arg = new CityUpdateInfo();
-            arg.PrefSelectedItems = this.listBoxPref.SelectedItems;
-            arg.CitySelectedItems = this.listBoxCity.SelectedItems;
+            arg.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
+            arg.CitySelectedItems = new ArrayList(this.listBoxCity.SelectedItems);
 
             this.bgwCityUpdate.RunWorkerAsync(arg);
         }
@@ -136,8 +136,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
             this.pboxLoadingFile.Visible = true;
 
             FileUpdateInfo arg = new FileUpdateInfo();
-            arg.PrefSelectedItems = this.listBoxPref.SelectedItems;
-            arg.CitySelectedItems = this.listBoxCity.SelectedItems;
+            arg.PrefSelectedItems = new ArrayList(this.listBoxPref.SelectedItems);
+            arg.CitySelectedItems = new ArrayList(this.listBoxCity.SelectedItems);
             arg.CityChecked = this.checkBoxCity.Checked;
 
             this.bgwFileUpdate.RunWorkerAsync(arg);
