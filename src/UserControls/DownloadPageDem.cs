@@ -189,8 +189,8 @@ namespace MELNEVAN.FGDDownloader.UserControls
                 prefs = prefs + pref.Name + ",";
             }
             // Drops the trailing comma. For example, prefectures "A" and "B" give "A,B," and then
-            // "A,B".
-            prefs = prefs.Substring(0, prefs.Length - 1);
+            // "A,B". With nothing selected prefs stays empty.
+            prefs = prefs.Length > 0 ? prefs.Substring(0, prefs.Length - 1) : prefs;
 
             // Runs off the UI thread. The result is bound in the completed handler, and an
             // exception arrives there as e.Error.

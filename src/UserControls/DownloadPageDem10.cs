@@ -235,10 +235,10 @@ namespace MELNEVAN.FGDDownloader.UserControls
             foreach (ListBoxItemEntity item in info.PrefSelectedItems)
             {
                 // For selected names A and B this builds "A,B,". The Substring below drops the
-                // trailing comma, giving "A,B".
+                // trailing comma, giving "A,B". With nothing selected prefs stays empty.
                 prefs = prefs + item.Name + ",";
             }
-            prefs = prefs.Substring(0, prefs.Length - 1);
+            prefs = prefs.Length > 0 ? prefs.Substring(0, prefs.Length - 1) : prefs;
             // ファイルリストの取得
             List<string> itemsFile = logic.CreateListFileByPref10(info.PrefSelectedItems);
 

@@ -74,6 +74,7 @@ namespace MELNEVAN.FGDDownloader.Tests
         public void FileListOfTheElevationPagesIsReplacedByTheNextRequest()
         {
             using (var main = Ui.OpenMainForm())
+            using (var dialogs = new Dialogs())
             {
                 foreach (var tab in new[] { new { Page = "pageDem", First = "東京都", Then = "神奈川県", Expect = "FG-GML-14-01-DEM5A-20240101.zip" },
                                             new { Page = "pageDem10", First = "東京都", Then = "日高山脈", Expect = "FG-GML-6442-00-DEM10B-20240101.zip" } })
@@ -90,7 +91,13 @@ namespace MELNEVAN.FGDDownloader.Tests
 
                     Assert.Equal(2, files.Items.Count);
                     Assert.StartsWith(tab.Expect + ":", (string)files.Items[0]);
+
+                    // 何も選ばずに押すと一覧は空になり、エラーは出ない
+                    Ui.Select(prefs);
+                    Ui.Click(page, "buttonAreaUpdate");
+                    Assert.Empty(files.Items);
                 }
+                Assert.Empty(dialogs.Seen);
                 main.Close();
             }
         }
