@@ -104,7 +104,7 @@ namespace MELNEVAN.FGDDownloader.Utility
             // 数値標高モデルファイルのgml.xmlID対応
             trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"button\"]");
             int i = 0;
-            foreach (HtmlNode node in trNodes)
+            foreach (HtmlNode node in trNodes ?? Enumerable.Empty<HtmlNode>())
             {
                 string name = node.Attributes["value"].Value;
                 if (name.Equals("ダウンロード"))
@@ -278,7 +278,7 @@ namespace MELNEVAN.FGDDownloader.Utility
             // 数値標高モデルファイルのgml.xmlID対応
             trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"button\"]");
             int i = 0;
-            foreach (HtmlNode node in trNodes)
+            foreach (HtmlNode node in trNodes ?? Enumerable.Empty<HtmlNode>())
             {
                 string name = node.Attributes["value"].Value;
                 if (name.Equals("ダウンロード"))

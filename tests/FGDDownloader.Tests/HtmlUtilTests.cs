@@ -44,6 +44,13 @@ namespace MELNEVAN.FGDDownloader.Tests
         }
 
         [Fact]
+        public void PagesWithoutDownloadButtonsGiveTheNamesAlone()
+        {
+            Assert.Equal(new[] { "a.zip" }, HtmlUtil.ParseFileName(Load("<input name=\"DLFile0\" value=\"a.zip\">")));
+            Assert.Equal(new[] { "x-DEM5.zip" }, HtmlUtil.ParseCheckBoxNameList(Load("<input type=\"checkbox\" name=\"del\" value=\"x-DEM5.zip\">")));
+        }
+
+        [Fact]
         public void ParseSelectCityDropsTheEmptyPieceAfterATrailingComma()
         {
             var cities = HtmlUtil.ParseSelectCity(Load("千代田区,港区,"));
