@@ -167,7 +167,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     using (FileStream stream = new FileStream
                         (path, FileMode.Create,
                         FileAccess.Write, FileShare.Write,
-                        responseBytes.Length, true))
+                        Math.Max(responseBytes.Length, 1), true))
                     {
                         stream.Write(responseBytes, 0, responseBytes.Length);
                     }

@@ -168,7 +168,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
             this.checkBoxCity.Enabled = enabled;
             this.listBoxPref.Enabled = enabled;
-            this.listBoxCity.Enabled = enabled;
+            this.listBoxCity.Enabled = enabled && this.checkBoxCity.Checked;
             this.listBoxFile.Enabled = enabled;
 
             this.buttonFileUpdate.Enabled = enabled;
