@@ -265,7 +265,7 @@ namespace FGDDownloader
 			//認証OK
 			if (loginForm.IsLoginOk)
 			{
-				InitalizeAllPageLogic();
+				InitializeAllPageLogic();
 
 				//タブを操作可能に設定
 				this.tabControlDLData.Enabled = true;
@@ -295,8 +295,8 @@ namespace FGDDownloader
 			if (loginForm.IsLoginOk)
 			{
 				//各ページを初期化
-				InitalizeAllPageLogic();
-				// The pages are reset above while IsLoginOk is still true. InitalizeAllPageLogic
+				InitializeAllPageLogic();
+				// The pages are reset above while IsLoginOk is still true. InitializeAllPageLogic
 				// does nothing once the flag is cleared, so this order matters.
 				this.loginForm.Logic.Logout();
 				this.loginForm.IsLoginOk = false;
@@ -317,7 +317,7 @@ namespace FGDDownloader
 		/// <summary>
 		/// 各ページを初期化
 		/// </summary>
-		private void InitalizeAllPageLogic()
+		private void InitializeAllPageLogic()
 		{
 			if (loginForm.IsLoginOk)
 			{

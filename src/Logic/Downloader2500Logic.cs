@@ -31,7 +31,7 @@ namespace MELNEVAN.FGDDownloader.Logic
         {
             List<ListBoxItemEntity> listResult = new List<ListBoxItemEntity>();
 
-            WebSelCondAccessor webAccesssor =
+            WebSelCondAccessor webAccessor =
                 new WebSelCondAccessor(CookieContainer);
 
             // 市町村リストをWebから取得(リストボックスに表示している数だけ取得
@@ -41,7 +41,7 @@ namespace MELNEVAN.FGDDownloader.Logic
 
                 // Webから選択した都道府県の市町村リスト情報を取得
                 HtmlAgilityPack.HtmlDocument doc
-                    = webAccesssor.ReqPage2500(selectedItem.Name);
+                    = webAccessor.ReqPage2500(selectedItem.Name);
 
                 // 市町村リスト情報から市町村名、市町村コードを抽出
                 List<ListBoxItemEntity> listTmp
@@ -71,10 +71,10 @@ namespace MELNEVAN.FGDDownloader.Logic
         /// <returns>ファイル名リスト</returns>
         public List<string> CreateListFileByCity(IList selectedList)
         {
-            WebSelItemAccessor itemAccesssor =
+            WebSelItemAccessor itemAccessor =
                 new WebSelItemAccessor(CookieContainer);
 
-            WebListFileAccessor fileAccesssor =
+            WebListFileAccessor fileAccessor =
                 new WebListFileAccessor(CookieContainer);
 
             /* 前回分が残っているかどうかを確認するために削除↓ */
@@ -99,14 +99,14 @@ namespace MELNEVAN.FGDDownloader.Logic
                     // 選択した都道府県名、市町村でファイルリストを要求するが
                     // 結果リストは破棄
                     HtmlAgilityPack.HtmlDocument fileHtml =
-                        fileAccesssor.GetFileList(prefName, listCityByPref);
+                        fileAccessor.GetFileList(prefName, listCityByPref);
 
                     // 期待するブロックからファイル名情報・座標情報のチェックボックス情報を取得
                     List<string> lstTmpFile =
                         HtmlUtil.ParseFileName(fileHtml);
 
                     // 選択した都道府県名でファイルリストに未選択状態にするリクエストを送る
-                    fileAccesssor.DeleteFileList(lstTmpFile.Count);
+                    fileAccessor.DeleteFileList(lstTmpFile.Count);
                 }
             }
 
@@ -147,7 +147,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             foreach (KeyValuePair<string, List<string>> item in cityListByPref)
             {
                 // 都道府県名と市町村名リストでチェックボックス情報取得
-                fileListHtml = fileAccesssor.GetFileList(item.Key, item.Value);
+                fileListHtml = fileAccessor.GetFileList(item.Key, item.Value);
             }
 
             // 期待するブロックからファイル名情報・座標情報のチェックボックス情報を取得

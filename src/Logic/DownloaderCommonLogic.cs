@@ -83,7 +83,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             // This does nothing when the folder already exists.
             Directory.CreateDirectory(saveDirectory);
 
-            WebDownloadFileAccessor webAccesssor =
+            WebDownloadFileAccessor webAccessor =
                 new WebDownloadFileAccessor(CookieContainer);
 
             /* ファイル名ログ出力 */
@@ -161,7 +161,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     }
 
                     // Webからダウンロードファイルを取得
-                    byte[] responseBytes = webAccesssor.ReqFile(fileDispName, fileID);
+                    byte[] responseBytes = webAccessor.ReqFile(fileDispName, fileID);
 
                     // ダウンロードファイルを保存
                     using (FileStream stream = new FileStream

@@ -30,8 +30,8 @@ namespace MELNEVAN.FGDDownloader.Logic
         public List<ListBoxItemEntity> CreateListMountain(int count)
         {
             // Webから山地リスト情報を取得
-            WebMountainAccessor accesssor = new WebMountainAccessor();
-            HtmlAgilityPack.HtmlDocument doc = accesssor.ReqMountain();
+            WebMountainAccessor accessor = new WebMountainAccessor();
+            HtmlAgilityPack.HtmlDocument doc = accessor.ReqMountain();
 
             // カンマ区切りの山地名を抽出
             List<ListBoxItemEntity> list = new List<ListBoxItemEntity>();
@@ -59,7 +59,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             // ファイルリストのチェックボックス情報を取得
             // チェックボックス情報を格納するリスト
             List<string> lstTmp = new List<string>();
-            WebSelItemAccessor itemAccesssor =
+            WebSelItemAccessor itemAccessor =
                 new WebSelItemAccessor(CookieContainer);
 
             // 選択した都道府県数回分のファイル名を取得し保存
@@ -69,7 +69,7 @@ namespace MELNEVAN.FGDDownloader.Logic
 
                 // 5mファイルが何かを取得
                 HtmlAgilityPack.HtmlDocument dem5Doc
-                    = itemAccesssor.ReqPageDem5(selectedItem.Name);
+                    = itemAccessor.ReqPageDem5(selectedItem.Name);
 
                 // 期待するブロックからファイル名情報・座標情報のチェックボックス情報を取得
                 List<string> tmpList =
@@ -92,7 +92,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             // ファイルリストのチェックボックス情報を取得
             // チェックボックス情報を格納するリスト
             List<string> lstTmp = new List<string>();
-            WebSelItemAccessor itemAccesssor =
+            WebSelItemAccessor itemAccessor =
                 new WebSelItemAccessor(CookieContainer);
 
             // 選択した都道府県数回分のファイル名を取得し保存
@@ -103,7 +103,7 @@ namespace MELNEVAN.FGDDownloader.Logic
 
                 // 10mファイルが何かを取得
                 HtmlAgilityPack.HtmlDocument dem10doc
-                    = itemAccesssor.ReqPageDem10(selectedItem.Name, selectedItem.Value);
+                    = itemAccessor.ReqPageDem10(selectedItem.Name, selectedItem.Value);
 
                 // 期待するブロックからファイル名情報・座標情報のチェックボックス情報を取得
                 List<string> tmpList =
@@ -121,11 +121,11 @@ namespace MELNEVAN.FGDDownloader.Logic
         /// <param name="prefs">都道府県先頭String</param>
         public void FileListDelete5(int count, string prefs)
         {
-            WebSelItemAccessor itemAccesssor =
+            WebSelItemAccessor itemAccessor =
                 new WebSelItemAccessor(CookieContainer);
 
             // 数値標高モデルデータ5mファイル一覧画面の削除処理呼び出し
-            itemAccesssor.ReqDeleteFileList5(count, prefs);
+            itemAccessor.ReqDeleteFileList5(count, prefs);
         }
 
         /// <summary>
@@ -135,11 +135,11 @@ namespace MELNEVAN.FGDDownloader.Logic
         /// <param name="prefs">都道府県先頭String</param>
         public void FileListDelete10(int count, string prefs)
         {
-            WebSelItemAccessor itemAccesssor =
+            WebSelItemAccessor itemAccessor =
                 new WebSelItemAccessor(CookieContainer);
 
             // 数値標高モデルデータ10mファイル一覧画面の削除処理呼び出し
-            itemAccesssor.ReqDeleteFileList10(count, prefs);
+            itemAccessor.ReqDeleteFileList10(count, prefs);
         }
     }
 }

@@ -46,14 +46,14 @@ namespace MELNEVAN.FGDDownloader.Logic
             // 何か選択されているか
             if (selectedList.Count > 0)
             {
-                WebSelItemAccessor itemAccesssor =
+                WebSelItemAccessor itemAccessor =
                         new WebSelItemAccessor(CookieContainer);
 
-                WebListFileAccessor fileAccesssor =
+                WebListFileAccessor fileAccessor =
                     new WebListFileAccessor(CookieContainer);
 
                 // 標準GCPファイル一覧画面
-                itemAccesssor.ReqPageGcp();
+                itemAccessor.ReqPageGcp();
 
                 // 選択項目のチェックボックス名リストを作成
                 List<string> checkList = new List<string>();

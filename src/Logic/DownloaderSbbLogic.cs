@@ -30,10 +30,10 @@ namespace MELNEVAN.FGDDownloader.Logic
         {
             List<ListBoxItemEntity> listResult = new List<ListBoxItemEntity>();
 
-            WebSelItemAccessor accesssor =
+            WebSelItemAccessor accessor =
                 new WebSelItemAccessor(CookieContainer);
 
-            HtmlAgilityPack.HtmlDocument doc = accesssor.ReqPageSbb();
+            HtmlAgilityPack.HtmlDocument doc = accessor.ReqPageSbb();
 
             listResult = HtmlUtil.ParseTextSbbPref(doc);
             return listResult;
@@ -49,11 +49,11 @@ namespace MELNEVAN.FGDDownloader.Logic
             List<ListBoxItemEntity> listResult = new List<ListBoxItemEntity>();
 
             // Webから市町村リスト情報を取得
-            WebSelItemAccessor accesssor =
+            WebSelItemAccessor accessor =
                 new WebSelItemAccessor(CookieContainer);
 
             // The page is fetched once and reused for every selected prefecture.
-            HtmlAgilityPack.HtmlDocument doc = accesssor.ReqPageSbb();
+            HtmlAgilityPack.HtmlDocument doc = accessor.ReqPageSbb();
 
             // 市町村リストをWebから取得(リストボックスに表示している数だけ取得
             foreach (object obj in selectedList)
@@ -109,14 +109,14 @@ namespace MELNEVAN.FGDDownloader.Logic
 
             if (selectedList.Count > 0)
             {
-                WebSelItemAccessor itemAccesssor =
+                WebSelItemAccessor itemAccessor =
                         new WebSelItemAccessor(CookieContainer);
 
-                WebListFileAccessor fileAccesssor =
+                WebListFileAccessor fileAccessor =
                     new WebListFileAccessor(CookieContainer);
 
                 // ファイル一覧前のトップ画面(選択画面+エリア+市町村)
-                HtmlAgilityPack.HtmlDocument frmSbbTopDoc = itemAccesssor.ReqPageSbb();
+                HtmlAgilityPack.HtmlDocument frmSbbTopDoc = itemAccessor.ReqPageSbb();
 
                 // 市町村コードを格納するリスト
                 List<string> cityCodeList = new List<string>();
@@ -155,10 +155,10 @@ namespace MELNEVAN.FGDDownloader.Logic
             // チェックボックス情報を格納するリスト
             List<string> lstTmp = new List<string>();
 
-            WebSelItemAccessor itemAccesssor =
+            WebSelItemAccessor itemAccessor =
                 new WebSelItemAccessor(CookieContainer);
 
-            WebListFileAccessor fileAccesssor =
+            WebListFileAccessor fileAccessor =
                 new WebListFileAccessor(CookieContainer);
 
             // 選択した都道府県数回分の都道府県コードを取得し保存
@@ -175,7 +175,7 @@ namespace MELNEVAN.FGDDownloader.Logic
 
                     // 対象市町村の選択画面取得
                     HtmlAgilityPack.HtmlDocument sbbSelItemDoc =
-                        itemAccesssor.ReqPageSbb(match.Value);
+                        itemAccessor.ReqPageSbb(match.Value);
 
                     // チェックボックス一覧を取得
                     HtmlUtil.ParseCheckBoxNameList(sbbSelItemDoc);

@@ -51,18 +51,18 @@ namespace MELNEVAN.FGDDownloader.Properties {
         /// <summary>
         ///   MELNEVAN FGDDownloader/ver(ver部はバージョンによって変更） を類似しているローカライズされた文字列を検索します。
         /// </summary>
-        internal static string AgnetName {
+        internal static string AgentName {
             get {
-                return ResourceManager.GetString("AgnetName", resourceCulture);
+                return ResourceManager.GetString("AgentName", resourceCulture);
             }                        
         }
         
         /// <summary>
         ///    規約: https://fgd.gsi.go.jp/download/agreement.php
         ///</summary>
-        internal static string AgnetURL {
+        internal static string AgentURL {
             get {
-                return ResourceManager.GetString("AgnetURL", resourceCulture);
+                return ResourceManager.GetString("AgentURL", resourceCulture);
             }
         }
 

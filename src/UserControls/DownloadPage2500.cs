@@ -165,7 +165,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 		private void buttonCityUpdate_Click(object sender, EventArgs e)
 		{
 			// コントロールの活性・非活性制御
-			SetContolsEnabled(false);
+			SetControlsEnabled(false);
 
 			// ローディングアイコンを表示
 			pboxLoadingCity.Visible = true;
@@ -204,7 +204,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 		private void buttonFileUpdate_Click(object sender, EventArgs e)
 		{
 			// コントロールの活性・非活性制御
-			SetContolsEnabled(false);
+			SetControlsEnabled(false);
 
 			// ローディングアイコンを表示
 			pboxLoadingFile.Visible = true;
@@ -250,7 +250,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 		/// コントロール活性化制御
 		/// </summary>
 		/// <param name="enabled">activeと非activeを指定</param>
-		private void SetContolsEnabled(bool enabled)
+		private void SetControlsEnabled(bool enabled)
 		{
 			// ログアウト
 			((MainForm)MasterForm).ToolStrpMenuItemLogout.Enabled = enabled;
@@ -307,7 +307,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 			}
 
 			// コントロールの活性・非活性制御
-			SetContolsEnabled(true);
+			SetControlsEnabled(true);
 
 			// ローディングアイコンを非表示
 			pboxLoadingCity.Visible = false;
@@ -341,7 +341,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 			}
 
 			// コントロールの活性・非活性制御
-			SetContolsEnabled(true);
+			SetControlsEnabled(true);
 
 			// ローディングアイコンを非表示
 			pboxLoadingFile.Visible = false;

@@ -119,7 +119,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         {
             // Locking first stops a second click while the worker is busy, where RunWorkerAsync
             // would throw, and freezes the file list whose count the worker reads.
-            SetContolsEnabled(false);
+            SetControlsEnabled(false);
             this.pboxLoadingArea.Visible = true;
 
             // 情報を生成する
@@ -150,7 +150,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         /// <summary>
         /// MasterForm must be a MainForm or these casts throw.
         /// </summary>
-        private void SetContolsEnabled(bool enabled)
+        private void SetControlsEnabled(bool enabled)
         {
             ((MainForm)this.MasterForm).ToolStrpMenuItemLogout.Enabled = enabled;
             ((MainForm)this.MasterForm).BtnDownload.Enabled = enabled;
@@ -220,7 +220,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
                 ControlUtil.SelectAll(this.listBoxFile, ((MainForm)this.MasterForm).ListBoxFile_SelectedIndexChanged);
             }
             // Reached on both paths, so the page is unlocked after every fetch.
-            SetContolsEnabled(true);
+            SetControlsEnabled(true);
             this.pboxLoadingArea.Visible = false;
         }
         #endregion

@@ -149,7 +149,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         private void buttonFileUpdate_Click(object sender, EventArgs e)
         {
             // コントロールの活性制御
-            SetContolsEnabled(false);
+            SetControlsEnabled(false);
             // The loading image stays visible until the completed handler hides it, whether the
             // work failed or not.
             pboxLoadingArea.Visible = true;
@@ -201,7 +201,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         /// コントロール活性制御メソッド
         /// </summary>
         /// <param name="enabled">活性、非活性</param>
-        private void SetContolsEnabled(bool enabled)
+        private void SetControlsEnabled(bool enabled)
         {
             ((MainForm)MasterForm).ToolStrpMenuItemLogout.Enabled = enabled;
             ((MainForm)MasterForm).BtnDownload.Enabled = enabled;
@@ -272,7 +272,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             }
 
             // コントロールの活性制御
-            SetContolsEnabled(true);
+            SetControlsEnabled(true);
             // Controls are re-enabled on both the error path and the success path.
             pboxLoadingArea.Visible = false;
         }

@@ -110,7 +110,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         {
             // Locking first stops a second click while the worker is busy, where RunWorkerAsync
             // would throw.
-            SetContolsEnabled(false);
+            SetControlsEnabled(false);
             this.pboxLoadingFile.Visible = true;
 
             // 情報を生成する
@@ -141,7 +141,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         /// MasterForm must be a MainForm or these casts throw. Its logout menu and download button
         /// are locked together with this page.
         /// </summary>
-        private void SetContolsEnabled(bool enabled)
+        private void SetControlsEnabled(bool enabled)
         {
             ((MainForm)this.MasterForm).ToolStrpMenuItemLogout.Enabled = enabled;
             ((MainForm)this.MasterForm).BtnDownload.Enabled = enabled;
@@ -190,7 +190,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
                 ControlUtil.SelectAll(this.listBoxFile, ((MainForm)this.MasterForm).ListBoxFile_SelectedIndexChanged);
             }
             // Reached on both paths, so the page is unlocked after every fetch.
-            SetContolsEnabled(true);
+            SetControlsEnabled(true);
             this.pboxLoadingFile.Visible = false;
         }
 

@@ -90,7 +90,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
         private void buttonCityUpdate_Click(object sender, EventArgs e)
         {
-            this.SetContolsEnabled(false);
+            this.SetControlsEnabled(false);
             this.pboxLoadingCity.Visible = true;
 
             CityUpdateInfo arg = new CityUpdateInfo();
@@ -132,7 +132,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
 
         private void buttonFileUpdate_Click(object sender, EventArgs e)
         {
-            this.SetContolsEnabled(false);
+            this.SetControlsEnabled(false);
             this.pboxLoadingFile.Visible = true;
 
             FileUpdateInfo arg = new FileUpdateInfo();
@@ -161,7 +161,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
         /// 指定したコントロールの使用可否を設定します。
         /// </summary>
         /// <param name="enabled">使用可否</param>
-        private void SetContolsEnabled(bool enabled)
+        private void SetControlsEnabled(bool enabled)
         {
             ((MainForm)MasterForm).ToolStrpMenuItemLogout.Enabled = enabled;
             ((MainForm)MasterForm).BtnDownload.Enabled = enabled;
@@ -205,7 +205,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
                 ControlUtil.SelectAll(this.listBoxCity);
             }
 
-            this.SetContolsEnabled(true);
+            this.SetControlsEnabled(true);
             this.pboxLoadingCity.Visible = false;
         }
 
@@ -235,7 +235,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
                 ControlUtil.SelectAll(this.listBoxFile, ((MainForm)MasterForm).ListBoxFile_SelectedIndexChanged);
             }
 
-            this.SetContolsEnabled(true);
+            this.SetControlsEnabled(true);
             this.pboxLoadingFile.Visible = false;
         }
 

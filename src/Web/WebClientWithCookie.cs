@@ -53,9 +53,9 @@ namespace MELNEVAN.FGDDownloader.Web
                 // Redirects are not followed, so each response, including a redirect and the
                 // cookies it sets, comes back to the caller as is.
                 hwr.AllowAutoRedirect = false;
-                // The user agent is AgnetName, then this assembly's version, then AgnetURL,
+                // The user agent is AgentName, then this assembly's version, then AgentURL,
                 // concatenated with no separator added here.
-                hwr.UserAgent = Resources.AgnetName + Assembly.GetExecutingAssembly().GetName().Version + Resources.AgnetURL;
+                hwr.UserAgent = Resources.AgentName + Assembly.GetExecutingAssembly().GetName().Version + Resources.AgentURL;
             }
             // The timeout is in milliseconds: 3000000 ms is 50 minutes, long enough for large file
             // downloads.
