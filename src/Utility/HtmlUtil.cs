@@ -1,6 +1,6 @@
 #region Description
 /*
- * HTMLのAngilityPackパース用のユーティリティクラス
+ * HTMLのHtmlAgilityPackパース用のユーティリティクラス
  * 
  * [Changes]
  * 2020-11-25 Ver.2.1.0      Ver.3.27.3
@@ -21,11 +21,11 @@ using System.Linq;
 namespace MELNEVAN.FGDDownloader.Utility
 {
     /// <summary>
-    /// HTMLのAngilityPackパース用のユーティリティクラス
+    /// HTMLのHtmlAgilityPackパース用のユーティリティクラス
     /// </summary>
     public static class HtmlUtil
     {
-        #region AngilityPackパースメソッド
+        #region HtmlAgilityPackパースメソッド
 
         /// <summary>
         /// 「ダウンロード可能なエリアが見つかりました。」からエリアリストを作成する。
@@ -60,22 +60,22 @@ namespace MELNEVAN.FGDDownloader.Utility
         /// </summary>
         public static List<string> ParseCheckBoxId(HtmlDocument doc)
         {
-            List<string> List = new List<string>();
+            List<string> list = new List<string>();
 
             // 要素を検索
-            HtmlNodeCollection trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
-            foreach (HtmlNode node in trNodes)
+            HtmlNodeCollection inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
+            foreach (HtmlNode node in inputNodes)
             {
                 // Every checkbox is expected to carry an id. Only ids that start with "checkbox"
                 // and end with "E" are kept, e.g. "checkbox12-3E".
                 string id = node.Attributes["id"].Value;
                 if (Regex.IsMatch(id, @"^checkbox.*E$"))
                 {
-                    List.Add(id);
+                    list.Add(id);
                 }
             }
 
-            return List;
+            return list;
         }
 
         /// <summary>
@@ -83,11 +83,11 @@ namespace MELNEVAN.FGDDownloader.Utility
         /// </summary>
         public static List<string> ParseCheckBoxNameList(HtmlDocument doc)
         {
-            List<string> List = new List<string>();
+            List<string> list = new List<string>();
 
             // 要素を検索
-            HtmlNodeCollection trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
-            foreach (HtmlNode node in trNodes)
+            HtmlNodeCollection inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
+            foreach (HtmlNode node in inputNodes)
             {
 
                     // Only checkboxes named "del" contribute their value.
@@ -96,15 +96,15 @@ namespace MELNEVAN.FGDDownloader.Utility
                     string value = node.Attributes["value"].Value;
                     if( !string.IsNullOrWhiteSpace(value))
                     {
-                        List.Add(value);
+                        list.Add(value);
                     }
                         
                     }
             }
             // 数値標高モデルファイルのgml.xmlID対応
-            trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"button\"]");
+            inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"button\"]");
             int i = 0;
-            foreach (HtmlNode node in trNodes ?? Enumerable.Empty<HtmlNode>())
+            foreach (HtmlNode node in inputNodes ?? Enumerable.Empty<HtmlNode>())
             {
                 string name = node.Attributes["value"].Value;
                 if (name.Equals("ダウンロード"))
@@ -117,22 +117,22 @@ namespace MELNEVAN.FGDDownloader.Utility
                         onclick = Regex.Replace(onclick, @"[^\d]", string.Empty);
                         // The n-th download button is paired with the n-th collected value, so
                         // both must appear in the same order.
-                        List[i] = List[i] + ":" + onclick;
+                        list[i] = list[i] + ":" + onclick;
                         i++;
                     }
                 }
             }
 
-            return List;
+            return list;
         }
 
         public static List<string> ParseCheckBoxNameByFilterFull(HtmlDocument doc, List<string> valueList)
         {
-            List<string> List = new List<string>();
+            List<string> list = new List<string>();
 
             // 要素を検索
-            HtmlNodeCollection trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
-            foreach (HtmlNode node in trNodes)
+            HtmlNodeCollection inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
+            foreach (HtmlNode node in inputNodes)
             {
 
                 if (node.Attributes["name"] != null)
@@ -140,14 +140,14 @@ namespace MELNEVAN.FGDDownloader.Utility
                     string id = node.Attributes["id"].Value;
                     // Each entry is inserted into the pattern unescaped, so the id must equal
                     // "checkbox" + entry + "E". Entry "12-3" matches "checkbox12-3E".
-                    bool Matched = valueList.Exists(n => Regex.IsMatch(id,
+                    bool matched = valueList.Exists(n => Regex.IsMatch(id,
                         @"^checkbox" + n + @"E$"));
-                    if (Matched)
+                    if (matched)
                     {
                         string name = node.Attributes["name"].Value;
                         if (!string.IsNullOrWhiteSpace(name))
                         {
-                            List.Add(name);
+                            list.Add(name);
                         }
 
                     }
@@ -155,7 +155,7 @@ namespace MELNEVAN.FGDDownloader.Utility
                 }
             }
 
-            return List;
+            return list;
         }
 
 
@@ -168,8 +168,8 @@ namespace MELNEVAN.FGDDownloader.Utility
 
 
             // 要素を検索
-            HtmlNodeCollection trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
-            foreach (HtmlNode node in trNodes)
+            HtmlNodeCollection inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
+            foreach (HtmlNode node in inputNodes)
             {
                 string id = node.Attributes["id"].Value;
                 // Matches e.g. "checkbox13-1" and gives Value "13-1". Ids ending in "E" are not
@@ -202,8 +202,8 @@ namespace MELNEVAN.FGDDownloader.Utility
             List<ListBoxItemEntity> itemList = new List<ListBoxItemEntity>();
 
             // 要素を検索
-            HtmlNodeCollection trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
-            foreach (HtmlNode node in trNodes)
+            HtmlNodeCollection inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
+            foreach (HtmlNode node in inputNodes)
             {
                 string id = node.Attributes["id"].Value;
                 // prefId goes into the pattern unescaped. With prefId "13-1", "checkbox13-1-5E"
@@ -234,8 +234,8 @@ namespace MELNEVAN.FGDDownloader.Utility
             List<ListBoxItemEntity> itemList = new List<ListBoxItemEntity>();
 
             // 要素を検索
-            HtmlNodeCollection trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
-            foreach (HtmlNode node in trNodes)
+            HtmlNodeCollection inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"checkbox\"]");
+            foreach (HtmlNode node in inputNodes)
             {
                 string id = node.Attributes["id"].Value;
                 if (Regex.IsMatch(id, @"^checkbox" + cityId + @"-\d+E?$"))
@@ -261,24 +261,24 @@ namespace MELNEVAN.FGDDownloader.Utility
         /// </summary>
         public static List<string> ParseFileName(HtmlDocument doc)
         {
-            List<string> List = new List<string>();
+            List<string> list = new List<string>();
 
             // 要素を検索
-            HtmlNodeCollection trNodes = doc.DocumentNode.SelectNodes("//input[@name=\"DLFile0\"]");
-            foreach (HtmlNode node in trNodes)
+            HtmlNodeCollection inputNodes = doc.DocumentNode.SelectNodes("//input[@name=\"DLFile0\"]");
+            foreach (HtmlNode node in inputNodes)
             {
                 string value = node.Attributes["Value"].Value;
                 if (!string.IsNullOrWhiteSpace(value))
                 {
                     // File names are trimmed before the download ids are appended below, giving
                     // "<name>:<digits>".
-                    List.Add(value.Trim());
+                    list.Add(value.Trim());
                 }
             }
             // 数値標高モデルファイルのgml.xmlID対応
-            trNodes = doc.DocumentNode.SelectNodes("//input[@type=\"button\"]");
+            inputNodes = doc.DocumentNode.SelectNodes("//input[@type=\"button\"]");
             int i = 0;
-            foreach (HtmlNode node in trNodes ?? Enumerable.Empty<HtmlNode>())
+            foreach (HtmlNode node in inputNodes ?? Enumerable.Empty<HtmlNode>())
             {
                 string name = node.Attributes["value"].Value;
                 if (name.Equals("ダウンロード"))
@@ -289,13 +289,13 @@ namespace MELNEVAN.FGDDownloader.Utility
                         onclick = Regex.Replace(onclick, @"[^\d]", string.Empty);
                         // This uses the same positional pairing as ParseCheckBoxNameList: the n-th
                         // download button extends the n-th file name.
-                        List[i] = List[i] + ":" + onclick;
+                        list[i] = list[i] + ":" + onclick;
                         i++;
                     }
                 }
             }
 
-            return List;
+            return list;
         }
 
         #endregion
