@@ -40,7 +40,7 @@ namespace MELNEVAN.FGDDownloader.Web
             NameValueCollection values = new NameValueCollection();
             // dl type 1 selects the 2500 data; the overload taking a prefecture sends only the
             // prefecture.
-            values.Add(NAME_DL_TYPE, "1");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_2500);
 
             // 指定したページの情報を取得する
             return this.ReqPageHtml(values);
@@ -68,7 +68,7 @@ namespace MELNEVAN.FGDDownloader.Web
         {
             NameValueCollection values = new NameValueCollection();
             // dl type 5 selects elevation (DEM) data.
-            values.Add(NAME_DL_TYPE, "5");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_DEM);
 
             // 指定したページの情報を取得する
             return this.ReqPageHtml(values);
@@ -84,7 +84,7 @@ namespace MELNEVAN.FGDDownloader.Web
             NameValueCollection values = new NameValueCollection();
             // The prefecture overload also resends dl type 5 so the city list returned is for
             // elevation data.
-            values.Add(NAME_DL_TYPE, "5");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_DEM);
 
             // 指定したページの情報を取得する
             values.Add(NAME_PREF, pref);

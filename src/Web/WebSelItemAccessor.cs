@@ -159,7 +159,7 @@ namespace MELNEVAN.FGDDownloader.Web
             // GCP and the road ledger attachment maps differ only by dl type, 2 and 3, each with
             // an empty dl format.
             values.Add(NAME_DL_FMT, "");
-            values.Add(NAME_DL_TYPE, "2");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_GCP);
 
             // 指定したページの情報を取得する
             return this.ReqPageHtml(values);
@@ -174,7 +174,7 @@ namespace MELNEVAN.FGDDownloader.Web
             NameValueCollection values = new NameValueCollection();
 
             values.Add(NAME_DL_FMT, "");
-            values.Add(NAME_DL_TYPE, "3");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_SBB);
 
             // 指定したページの情報を取得する
             return this.ReqPageHtml(values);
@@ -190,7 +190,7 @@ namespace MELNEVAN.FGDDownloader.Web
             NameValueCollection values = new NameValueCollection();
 
             values.Add(NAME_DL_FMT, "");
-            values.Add(NAME_DL_TYPE, "3");
+            values.Add(NAME_DL_TYPE, VALUE_DL_TYPE_SBB);
 
             // 指定した県の情報を取得する
             values.Add(NAME_PREF, pref);
