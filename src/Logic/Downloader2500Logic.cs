@@ -71,9 +71,6 @@ namespace MELNEVAN.FGDDownloader.Logic
         /// <returns>ファイル名リスト</returns>
         public List<string> CreateListFileByCity(IList selectedList)
         {
-            WebSelItemAccessor itemAccessor =
-                new WebSelItemAccessor(CookieContainer);
-
             WebListFileAccessor fileAccessor =
                 new WebListFileAccessor(CookieContainer);
 

@@ -91,10 +91,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             foreach (KeyValuePair<string, ICollection<string>> pair in fDInfo.FileNameDic)
             {
                 string prefName = pair.Key;
-                // Each value must be a LinkedList<string>. Any other collection type throws
-                // InvalidCastException.
-                LinkedList<string> lstFileName = (LinkedList<string>)pair.Value;
-                foreach (string fileName in lstFileName)
+                foreach (string fileName in pair.Value)
                 {
                     fileNameSb.Append(prefName)
                         .Append(",")
@@ -109,7 +106,6 @@ namespace MELNEVAN.FGDDownloader.Logic
             foreach (KeyValuePair<string, ICollection<string>> pair in fDInfo.FileNameDic)
             {
                 string prefName = pair.Key;
-                LinkedList<string> lstFileName = (LinkedList<string>)pair.Value;
                 
                 // キャンセルされたか
                 if (e.Cancel)
@@ -117,7 +113,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     break;
                 }
 
-                foreach (string fileName in lstFileName)
+                foreach (string fileName in pair.Value)
                 {
                     // Each entry has the form "display:id" and is split at the last colon, so the
                     // display name may itself contain colons. For example, "a:b.zip:123" gives

@@ -30,8 +30,7 @@ namespace MELNEVAN.FGDDownloader.Logic
         {
             // This hides the base method with new. A call through an AbstractDownloaderLogic
             // reference runs the base version, which returns the same content.
-            List<ListBoxItemEntity> listResult = new List<ListBoxItemEntity>(DownloaderConst.LIST_PREF);
-            return listResult;
+            return new List<ListBoxItemEntity>(DownloaderConst.LIST_PREF);
         }
 
         /// <summary>
@@ -48,9 +47,6 @@ namespace MELNEVAN.FGDDownloader.Logic
             {
                 WebSelItemAccessor itemAccessor =
                         new WebSelItemAccessor(CookieContainer);
-
-                WebListFileAccessor fileAccessor =
-                    new WebListFileAccessor(CookieContainer);
 
                 // 標準GCPファイル一覧画面
                 itemAccessor.ReqPageGcp();

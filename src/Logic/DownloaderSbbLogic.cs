@@ -28,15 +28,12 @@ namespace MELNEVAN.FGDDownloader.Logic
         /// <returns>抽出した都道府県リストボックスアイテムリスト</returns>
         public new List<ListBoxItemEntity> CreateListPref()
         {
-            List<ListBoxItemEntity> listResult = new List<ListBoxItemEntity>();
-
             WebSelItemAccessor accessor =
                 new WebSelItemAccessor(CookieContainer);
 
             HtmlAgilityPack.HtmlDocument doc = accessor.ReqPageSbb();
 
-            listResult = HtmlUtil.ParseTextSbbPref(doc);
-            return listResult;
+            return HtmlUtil.ParseTextSbbPref(doc);
         }
 
         /// <summary>
@@ -112,9 +109,6 @@ namespace MELNEVAN.FGDDownloader.Logic
                 WebSelItemAccessor itemAccessor =
                         new WebSelItemAccessor(CookieContainer);
 
-                WebListFileAccessor fileAccessor =
-                    new WebListFileAccessor(CookieContainer);
-
                 // ファイル一覧前のトップ画面(選択画面+エリア+市町村)
                 HtmlAgilityPack.HtmlDocument frmSbbTopDoc = itemAccessor.ReqPageSbb();
 
@@ -135,9 +129,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                 HtmlAgilityPack.HtmlDocument fileListHtml = null;
 
                 // 期待するブロックからファイル名情報・座標情報のチェックボックス情報を取得
-                List<string> lstTmp =
-                HtmlUtil.ParseFileName(fileListHtml);
-                lstResult = lstTmp;
+                lstResult = HtmlUtil.ParseFileName(fileListHtml);
             }
             return lstResult;
         }
@@ -149,17 +141,12 @@ namespace MELNEVAN.FGDDownloader.Logic
         /// <returns>ファイル名リスト</returns>
         public List<string> CreateListFileByPref(IList selectedList)
         {
-            List<string> lstResult = new List<string>();
-
             // ファイルリストのチェックボックス情報を取得
             // チェックボックス情報を格納するリスト
             List<string> lstTmp = new List<string>();
 
             WebSelItemAccessor itemAccessor =
                 new WebSelItemAccessor(CookieContainer);
-
-            WebListFileAccessor fileAccessor =
-                new WebListFileAccessor(CookieContainer);
 
             // 選択した都道府県数回分の都道府県コードを取得し保存
             foreach (object obj in selectedList)
@@ -190,10 +177,8 @@ namespace MELNEVAN.FGDDownloader.Logic
                 }
             }
 
-            // チェックボックスのname属性リストを格納
-            lstResult = lstTmp;
-            
-            return lstResult;
+            // チェックボックスのname属性リストを返す
+            return lstTmp;
         }
     }
 }

@@ -240,10 +240,7 @@ namespace MELNEVAN.FGDDownloader.UserControls
             }
             prefs = prefs.Length > 0 ? prefs.Substring(0, prefs.Length - 1) : prefs;
             // ファイルリストの取得
-            List<string> itemsFile = logic.CreateListFileByPref10(info.PrefSelectedItems);
-
-            // 結果として受け取っておく
-            e.Result = itemsFile;
+            e.Result = logic.CreateListFileByPref10(info.PrefSelectedItems);
         }
 
         /// <summary>

@@ -54,10 +54,7 @@ namespace MELNEVAN.FGDDownloader.Web
             container.Add(new Uri(Resources.LoginBaseURL), cookie);
             // The container returned is the one holding the server's session cookies, which the
             // other accessors are built with.
-            var resultContainer = this.ReqPageCookie(container);
-
-
-            return resultContainer;
+            return this.ReqPageCookie(container);
         }
     }
 

@@ -34,7 +34,6 @@ namespace MELNEVAN.FGDDownloader.Web
         /// </summary>
         public void ReqLogout()
         {
-            new CookieContainer();
             NameValueCollection values = new NameValueCollection();
             // Sends the logout pair; this accessor has no cookie container, so no session cookie
             // comes with the request.

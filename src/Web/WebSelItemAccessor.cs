@@ -143,9 +143,7 @@ namespace MELNEVAN.FGDDownloader.Web
             values.Add(NAME_SELAREA, pref);
 
             // 指定したページの情報を取得する
-            HtmlDocument document = this.ReqPageHtml(values);
-
-            return document;
+            return this.ReqPageHtml(values);
         }
 
         /// <summary>
