@@ -9,7 +9,7 @@ using System.Net;
 namespace MELNEVAN.FGDDownloader.Logic
 {
     /// <summary>
-    /// 2500DLDownloader Downloader Logicクラス
+    /// 縮尺レベル2500 Downloader Logicクラス
     /// </summary>
     public class Downloader2500Logic : AbstractDownloaderLogic
     {

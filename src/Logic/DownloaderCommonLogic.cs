@@ -90,10 +90,10 @@ namespace MELNEVAN.FGDDownloader.Logic
             StringBuilder fileNameSb = new StringBuilder();
             foreach (KeyValuePair<string, ICollection<string>> pair in fDInfo.FileNameDic)
             {
-                string prefName = pair.Key;
+                string pageName = pair.Key;
                 foreach (string fileName in pair.Value)
                 {
-                    fileNameSb.Append(prefName)
+                    fileNameSb.Append(pageName)
                         .Append(",")
                         .Append(fileName)
                         .Append(Environment.NewLine);
@@ -105,7 +105,7 @@ namespace MELNEVAN.FGDDownloader.Logic
             int progress = 0;
             foreach (KeyValuePair<string, ICollection<string>> pair in fDInfo.FileNameDic)
             {
-                string prefName = pair.Key;
+                string pageName = pair.Key;
                 
                 // キャンセルされたか
                 if (e.Cancel)
@@ -125,7 +125,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     if (fDInfo.Worker.CancellationPending)
                     {
                         e.Cancel = true;
-                        AppLog.Info(String.Format(AppMessages.DownloadFileCancel, prefName + "," + fileDispName));
+                        AppLog.Info(String.Format(AppMessages.DownloadFileCancel, pageName + "," + fileDispName));
                         break;
                     }
 
@@ -139,21 +139,21 @@ namespace MELNEVAN.FGDDownloader.Logic
                     // 保存先ディレクトリ外を指すファイル名は保存しない
                     if (!IsInsideDirectory(saveDirectory, path))
                     {
-                        AppLog.Info(String.Format(AppMessages.DownloadFileSkip, prefName + "," + fileDispName));
+                        AppLog.Info(String.Format(AppMessages.DownloadFileSkip, pageName + "," + fileDispName));
                         continue;
                     }
 
                     // 上書きしない時にファイルが存在する場合も処理を行わず次のファイルのダウンロード処理へ移行
                     if (File.Exists(path) && !fDInfo.IsOverwrite)
                     {
-                        AppLog.Info(String.Format(AppMessages.DownloadFileSkip, prefName + "," + fileDispName));
+                        AppLog.Info(String.Format(AppMessages.DownloadFileSkip, pageName + "," + fileDispName));
                         continue;
                     }
 
-                    AppLog.Info(String.Format(AppMessages.DownloadFileStart, prefName + "," + fileDispName));
+                    AppLog.Info(String.Format(AppMessages.DownloadFileStart, pageName + "," + fileDispName));
                     if (File.Exists(path))
                     {
-                        AppLog.Info(String.Format(AppMessages.DownloadFileOverwrite, prefName + "," + fileDispName));
+                        AppLog.Info(String.Format(AppMessages.DownloadFileOverwrite, pageName + "," + fileDispName));
                     }
 
                     // Webからダウンロードファイルを取得
@@ -167,7 +167,7 @@ namespace MELNEVAN.FGDDownloader.Logic
                     {
                         stream.Write(responseBytes, 0, responseBytes.Length);
                     }
-                    AppLog.Info(String.Format(AppMessages.DownloadFileEnd, prefName + "," + fileDispName));
+                    AppLog.Info(String.Format(AppMessages.DownloadFileEnd, pageName + "," + fileDispName));
                 }
             }
         }

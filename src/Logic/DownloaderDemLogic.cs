@@ -9,7 +9,7 @@ using MELNEVAN.FGDDownloader.Web;
 namespace MELNEVAN.FGDDownloader.Logic
 {
     /// <summary>
-    /// 数値標高モデルDLDownloader Downloader Logicクラス
+    /// 数値標高モデル Downloader Logicクラス
     /// </summary>
     public class DownloaderDemLogic : AbstractDownloaderLogic
     {
@@ -38,12 +38,12 @@ namespace MELNEVAN.FGDDownloader.Logic
             string mountainText = doc.DocumentNode.OuterHtml;
             // Each comma-separated piece of the whole page text becomes one item, and empty pieces
             // are kept as items too.
-            foreach (string llText in mountainText.Split(','))
+            foreach (string mountainName in mountainText.Split(','))
             {
                 // The count is raised before use, so values start at count+1. With count 0, the
                 // items are "1", "2" and so on.
                 count++;
-                ListBoxItemEntity l = new ListBoxItemEntity(count.ToString(), llText);
+                ListBoxItemEntity l = new ListBoxItemEntity(count.ToString(), mountainName);
                 list.Add(l);
             }
             return list;

@@ -9,7 +9,7 @@ using System.Net;
 namespace MELNEVAN.FGDDownloader.Logic
 {
     /// <summary>
-    /// Simple Base Builder DLDownloader Downloader Logicクラス
+    /// 街区の境界線及び代表点 Downloader Logicクラス
     /// </summary>
     public class DownloaderSbbLogic : AbstractDownloaderLogic
     {
